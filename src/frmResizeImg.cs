@@ -401,8 +401,8 @@ namespace ResizeImg
 
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    // The trailing backslash lets ExecMain append the bare file name directly.
-                    outputPath = string.Format("{0}\\", fbd.SelectedPath);
+                    // The trailing separator lets ExecMain append the bare file name directly.
+                    outputPath = string.Format("{0}{1}", fbd.SelectedPath, Path.DirectorySeparatorChar);
 
                     if (MsgBox.Show(this, string.Format("{0}\nに保存してもよろしいですか？", outputPath), "確認",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
@@ -614,7 +614,7 @@ namespace ResizeImg
             string filepath;
             // The source extension is dropped, so the chosen output format's extension replaces
             // it.
-            string basepath = string.Format("{0}\\{1}",
+            string basepath = Path.Combine(
                 Path.GetDirectoryName(outPath), Path.GetFileNameWithoutExtension(outPath));
 
             int count = 0;
