@@ -37,11 +37,6 @@ namespace ResizeImg.Tests
             else ((PropertyInfo)m).SetValue(Form, value);
         }
 
-        public bool Exec
-        {
-            get { return (bool)typeof(frmResizeImg).GetProperty("Exec", Flags).GetValue(Form); }
-        }
-
         public object Call(string name, params object[] args)
         {
             return typeof(frmResizeImg).GetMethod(name, Flags).Invoke(Form, args);

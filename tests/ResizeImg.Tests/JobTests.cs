@@ -124,10 +124,10 @@ namespace ResizeImg.Tests
                 h.Set("Exec", true);
 
                 bool execWhileOpen = false;
-                Assert.Equal(1, FormHelper.AnswerMessageBoxes(() => h.Call("ExecMain"), () => execWhileOpen = h.Exec));
+                Assert.Equal(1, FormHelper.AnswerMessageBoxes(() => h.Call("ExecMain"), () => execWhileOpen = h.Get<bool>("_Exec")));
 
                 Assert.True(execWhileOpen);
-                Assert.False(h.Exec);
+                Assert.False(h.Get<bool>("_Exec"));
                 Assert.Equal(pb.Maximum, pb.Value);
                 Assert.Equal(new object[] { "○", "×", "○" }, new[] { h.Dgv.Rows[0].Cells[0].Value, h.Dgv.Rows[1].Cells[0].Value, h.Dgv.Rows[2].Cells[0].Value });
                 using (Image a = Image.FromFile(Path.Combine(outDir, "a.png")))
