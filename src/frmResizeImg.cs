@@ -139,6 +139,9 @@ namespace ResizeImg
 
         private void dgv_DragDrop(object sender, DragEventArgs e)
         {
+            // 変換中は一覧を変更しない（ExecMainが行を番号で読むため）
+            if (Exec) return;
+
             // ドラッグアンドドロップされたファイルを取得
             string[] fileList = (string[])e.Data.GetData(DataFormats.FileDrop);
 
@@ -713,6 +716,8 @@ namespace ResizeImg
 
         private void menuClear_Click(object sender, EventArgs e)
         {
+            // 変換中は一覧を変更しない
+            if (Exec) return;
             ht.Clear();
             dgv.Rows.Clear();
         }
@@ -732,6 +737,8 @@ namespace ResizeImg
 
         public void DeleteRows()
         {
+            // 変換中は一覧を変更しない
+            if (Exec) return;
             int[] num = new int[this.dgv.SelectedRows.Count];
             for (int i = 0; i < this.dgv.SelectedRows.Count; i++)
             {

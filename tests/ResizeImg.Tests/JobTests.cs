@@ -183,6 +183,15 @@ namespace ResizeImg.Tests
                 h.Drop(a, b, c);
                 Assert.Equal(3, h.Dgv.Rows.Count);
 
+                // The list stays as it is while a run reads it.
+                h.Set("Exec", true);
+                h.Dgv.Rows[0].Selected = true;
+                h.Call("dgv_KeyDown", h.Dgv, new KeyEventArgs(Keys.Delete));
+                h.Call("menuClear_Click", null, System.EventArgs.Empty);
+                h.Drop(h.Image("d.png", 10, 10));
+                Assert.Equal(3, h.Dgv.Rows.Count);
+                h.Set("Exec", false);
+
                 h.Call("menuClear_Click", null, System.EventArgs.Empty);
                 Assert.Equal(0, h.Dgv.Rows.Count);
                 h.Drop(a, b, c);
