@@ -491,8 +491,19 @@ namespace ResizeImg
                     SetVal(i);
                 }
             }
-            catch
+            catch (ThreadAbortException)
             {
+                // 中断・終了時はそのまま抜ける
+            }
+            catch (Exception ex)
+            {
+                // 途中で止まった時も変換中を解除し、エラーを表示する
+                this.Invoke((MethodInvoker)delegate
+                {
+                    Exec = false;
+                    th = null;
+                    MsgBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                });
             }
         }
 

@@ -140,6 +140,19 @@ namespace ResizeImg.Tests
         }
 
         [Fact]
+        public void ConvertEndsTheRunAndShowsTheErrorWhenItStops()
+        {
+            using (FormHelper h = new FormHelper())
+            {
+                h.Dgv.Rows.Add();
+                h.Set("Exec", true);
+
+                Assert.Equal(1, FormHelper.AnswerMessageBoxes(() => h.Call("ExecMain")));
+                Assert.False(h.Get<bool>("_Exec"));
+            }
+        }
+
+        [Fact]
         public void ExecLocksTheOptionsAndGivesThemBack()
         {
             using (FormHelper h = new FormHelper())
