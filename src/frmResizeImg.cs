@@ -580,8 +580,8 @@ namespace ResizeImg
                     case eFormat.GIF: ici = GetEncoderInfo("image/gif"); break;
                     case eFormat.PNG: ici = GetEncoderInfo("image/png"); break;
                     case eFormat.TIFF: ici = GetEncoderInfo("image/tiff"); break;
-                    // These formats are looked up with no encoder here, so they are saved through
-                    // ImageFormat with a fixed extension and the quality parameter is not passed.
+                    // These formats have no encoder, so they get a fixed extension and the quality
+                    // parameter is not passed.
                     case eFormat.ICO: ici = null; fmt = ImageFormat.Icon; ext = ".ico"; break;
                     case eFormat.EMF: ici = null; fmt = ImageFormat.Emf; ext = ".emf"; break;
                     case eFormat.EXIF: ici = null; fmt = ImageFormat.Exif; ext = ".exif"; break;
@@ -589,8 +589,28 @@ namespace ResizeImg
                 }
 
                 // 変換して保存
-                if (ici == null)
+                if (format == eFormat.ICO)
                 {
+                    // No encoder writes icons, so the PNG data is put in an ICO file of one image:
+                    // the header (reserved, type 1, one image), then the entry (width and height,
+                    // 0 for 256 or more, no palette, 1 plane, 32 bits, data size, data offset 22).
+                    using (MemoryStream ms = new MemoryStream())
+                    using (BinaryWriter bw = new BinaryWriter(File.Create(GetSavePath(outPath, ext))))
+                    {
+                        img.Save(ms, ImageFormat.Png);
+                        bw.Write(new byte[] { 0, 0, 1, 0, 1, 0,
+                            (byte)(img.Width < 256 ? img.Width : 0), (byte)(img.Height < 256 ? img.Height : 0),
+                            0, 0, 1, 0, 32, 0 });
+                        bw.Write((int)ms.Length);
+                        bw.Write(22);
+                        ms.WriteTo(bw.BaseStream);
+                    }
+                }
+                else if (ici == null)
+                {
+                    // Image.Save writes PNG data when no encoder takes the format (EMF, EXIF and
+                    // WMF have none), so such a save is a failure.
+                    if (!Array.Exists(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == fmt.Guid)) return false;
                     img.Save(GetSavePath(outPath, ext), fmt);
                 }
                 else
@@ -702,7 +722,7 @@ namespace ResizeImg
                     txtQuality.Enabled = true;
                     break;
 
-                // ICO and the formats saved by ImageFormat ignore quality, so the box is disabled.
+                // ICO and the formats with no encoder ignore quality, so the box is disabled.
                 case eFormat.ICO:
                 default:
                     txtQuality.Enabled = false;

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ResizeImg.ctrl;
 using Xunit;
@@ -97,7 +98,16 @@ namespace ResizeImg.Tests
 
                 Assert.True(File.Exists(Path.Combine(h.Dir, "name.jpg")));
                 Assert.True(File.Exists(Path.Combine(h.Dir, "name (1).jpg")));
-                Assert.True(File.Exists(Path.Combine(h.Dir, "name.ico")));
+
+                // ICO has no encoder: an icon of one image holding PNG data. EMF has none either,
+                // and fails rather than write PNG data under its name.
+                byte[] ico = File.ReadAllBytes(Path.Combine(h.Dir, "name.ico"));
+                Assert.Equal(new byte[] { 0, 0, 1, 0, 1, 0, 20, 10, 0, 0, 1, 0, 32, 0 }, ico.Take(14));
+                Assert.Equal(ico.Length - 22, System.BitConverter.ToInt32(ico, 14));
+                using (Image png = Image.FromStream(new MemoryStream(ico, 22, ico.Length - 22)))
+                    Assert.Equal(new Size(20, 10), png.Size);
+                Assert.False((bool)h.Call("SaveImage", outPath, new Bitmap(20, 10), FormHelper.Enum("eFormat", "EMF"), 80));
+                Assert.False(File.Exists(Path.Combine(h.Dir, "name.emf")));
             }
         }
 
