@@ -377,12 +377,6 @@ namespace ResizeImg
             // With no rows there is nothing to convert or to abort.
             if (dgv.Rows.Count == 0) return;
 
-            // 結果クリア
-            foreach (DataGridViewRow row in dgv.Rows)
-            {
-                row.Cells[(int)eCols.Result].Value = ResultNone;
-            }
-
             // The same button starts a run, or asks to abort one when a run is in progress.
             if (Exec)
             {
@@ -401,6 +395,11 @@ namespace ResizeImg
             }
             else
             {
+                // 結果クリア
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    row.Cells[(int)eCols.Result].Value = ResultNone;
+                }
 
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
