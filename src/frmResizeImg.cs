@@ -161,12 +161,6 @@ namespace ResizeImg
                     // 画像を開く
                     Image temp1 = Image.FromFile(file);
 
-                    // dgvに追加
-                    dgv.Rows.Add();
-                    // The row height matches the thumbnail height so the 50 px thumbnail fits the
-                    // cell.
-                    dgv.Rows[dgv.Rows.Count - 1].Height = ImgMaxHeight;
-
                     // サムネイルを取得
                     Image temp2 = GetImage(file, ImgMaxHeight,
                         eMode.SetMaxHeightPx, (InterpolationMode)cbIm.SelectedItem);
@@ -174,6 +168,11 @@ namespace ResizeImg
                     // サムネイルが取れれば表示
                     if (temp2 != null)
                     {
+                        // dgvに追加
+                        dgv.Rows.Add();
+                        // The row height matches the thumbnail height so the 50 px thumbnail fits the
+                        // cell.
+                        dgv.Rows[dgv.Rows.Count - 1].Height = ImgMaxHeight;
                         dgv.Rows[dgv.Rows.Count - 1].Cells[(int)eCols.Result].Value = ResultNone;
                         dgv.Rows[dgv.Rows.Count - 1].Cells[(int)eCols.Thumbnail].Value = temp2;
                         dgv.Rows[dgv.Rows.Count - 1].Cells[(int)eCols.Path].Value = file;
@@ -205,7 +204,7 @@ namespace ResizeImg
         /// <returns>リサイズする画像</returns>
         private Image GetImage(string filePath, int maxValue, eMode mode, InterpolationMode im)
         {
-            Image temp1, temp2;
+            Image temp1 = null, temp2;
             Graphics g;
             int height = 0, width = 0;
 
@@ -255,6 +254,8 @@ namespace ResizeImg
             }
             catch
             {
+                // 元画像を開放
+                if (temp1 != null) temp1.Dispose();
                 return null;
             }
         }
