@@ -154,6 +154,7 @@ namespace ResizeImg.Tests
         {
             using (FormHelper h = new FormHelper())
             {
+                // A row with no path, as a failed thumbnail used to leave one.
                 h.Dgv.Rows.Add();
                 h.Set("Exec", true);
 
