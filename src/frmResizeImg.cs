@@ -682,13 +682,13 @@ namespace ResizeImg
         /// <summary>
         /// ImageCodecInfo取得
         /// </summary>
-        /// <param name="mineType">マイムタイプ</param>
-        private static ImageCodecInfo GetEncoderInfo(string mineType)
+        /// <param name="mimeType">マイムタイプ</param>
+        private static ImageCodecInfo GetEncoderInfo(string mimeType)
         {
             ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
             foreach (ImageCodecInfo encoder in encoders)
             {
-                if (encoder.MimeType == mineType) return encoder;
+                if (encoder.MimeType == mimeType) return encoder;
             }
             return null;
         }
@@ -699,15 +699,15 @@ namespace ResizeImg
 
         private void cbFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetMode2();
+            SetFormatMode();
         }
 
-        #region SetMode2
+        #region SetFormatMode
 
         /// <summary>
         /// 出力形式に応じて各値を可変させる
         /// </summary>
-        private void SetMode2()
+        private void SetFormatMode()
         {
             // 画質
             switch ((eFormat)cbFormat.SelectedItem)
@@ -846,7 +846,7 @@ namespace ResizeImg
                 // The run branch disabled every option, so the per-mode and per-format enabled
                 // states are rebuilt here.
                 SetMode();
-                SetMode2();
+                SetFormatMode();
             }
         }
 
